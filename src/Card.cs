@@ -20,4 +20,12 @@ public class Card : MonoBehaviour {
 	public int numSlots = 1;
 	public int SpeedMod = 0;
 
+	// The card types, numbered as type is
+	public enum TYPES {
+		SKILLS = 1,
+		WEAPONS,
+		ARMOR,
+		ENHANCEMENTS
+	}
+
 }

@@ -1,0 +1,6 @@
+public enum SkillName {
+	Basic_Strike
+}
+
+public class Skill : ModifiedStat {
+}

@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using Xunit;
+
+// The game keeps static state, so tests run one at a time
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+// Starts the game as the example does, with deck files in a temporary folder
+public abstract class GameTest : IDisposable {
+	protected readonly string data = Path.Combine (Path.GetTempPath (), Path.GetRandomFileName ());
+	protected readonly Host host;
+
+	protected GameTest () {
+		Environment.SetEnvironmentVariable ("PERSISTENT_DATA_PATH", data);
+		host = new Host ();
+	}
+
+	// Runs the commands and returns what the host printed after the last
+	protected string Do (params string[] commands) {
+		string screen = null;
+		foreach (string command in commands)
+			screen = host.Run (command);
+		return screen;
+	}
+
+	public void Dispose () {
+		if (Directory.Exists (data))
+			Directory.Delete (data, true);
+	}
+}
