@@ -21,4 +21,14 @@ public class GameSettings : MonoBehaviour {
 		for (int i = 0; i < vitals.Length; i++)
 			vitals[i] = pc.GetVital (i).CurrentValue;
 	}
+
+	// Hands the saved hero to a level's player
+	public static void loadCharacterData (PlayerCharacter pc) {
+		pc.Name = heroName;
+		for (int i = 0; i < attributes.Length; i++)
+			pc.GetPrimaryAttribute (i).BaseValue = attributes[i];
+		pc.Statupdate ();
+		for (int i = 0; i < vitals.Length; i++)
+			pc.GetVital (i).CurrentValue = vitals[i];
+	}
 }

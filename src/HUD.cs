@@ -12,7 +12,7 @@ public class HUD : MonoBehaviour {
 	public static int currentHealth = 0;
 	//Determines if the hud has updated.
 	public bool hasUpdatedHealthText = false;
-	public int titleFontScale;
+	public int titleFontScale = 20;
 
 	public Color fontColor;
 	public Font healthFont;
@@ -26,6 +26,8 @@ public class HUD : MonoBehaviour {
 	public static bool hasUpdatedHealth = false;
 	// Use this for initialization
 	void Start () {
+		// The level's player is the hero made in CharacterGeneration
+		GameSettings.loadCharacterData (pc);
 		Debug.Log ("Current Val: " + pc.GetVital ((int)GameSystem.PlayerVitals.VIT_HEALTH).CurrentValue);
 	}
 	
@@ -51,8 +53,7 @@ public class HUD : MonoBehaviour {
 			GUIStyle x = GUI.skin.GetStyle("Label");
 			x.alignment = TextAnchor.MiddleCenter;
 			// The font size is a fraction of screen height. For example, with titleFontScale 20 on
-			// a 600 pixel screen the font is 30. A titleFontScale of zero throws a divide-by-zero
-			// exception.
+			// a 600 pixel screen the font is 30.
 			GUI.skin.label.fontSize = Screen.height / titleFontScale;
 			GUI.DrawTexture (new Rect (Screen.width * .4f, Screen.height * .7f, Screen.width * .2f, Screen.height * .3f), healthBubble);
 			GUI.Label (new Rect (Screen.width * .4f, Screen.height * .7f, Screen.width * .2f, Screen.height * .3f), currentHealth + " / " + maxHealth, x);

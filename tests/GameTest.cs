@@ -23,6 +23,11 @@ public abstract class GameTest : IDisposable {
 		return screen;
 	}
 
+	// Makes a hero with the five points on Vitality and the Warrior deck; the first level loads
+	protected string MakeHero (string name = "Ada") {
+		return Do ("click Play Game", "type " + name, "click + #4", "click + #4", "click + #4", "click + #4", "click + #4", "click Warrior/Choose", "click Create");
+	}
+
 	public void Dispose () {
 		if (Directory.Exists (data))
 			Directory.Delete (data, true);
