@@ -21,7 +21,9 @@ public class CharacterCombat : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	
+		// The player's sword attacks while the left mouse button is held
+		if (otherTag == "enemy")
+			character.GetComponent<Animator>().SetBool("Attack", Input.GetMouseButton(0));
 	}
 
 	void OnTriggerEnter(Collider other){
