@@ -84,8 +84,10 @@ public class CardSelect : MonoBehaviour {
 					if (GUI.Button(new Rect(((manager.allCards[i].art.width+5)*(i%cardsPerColumn)), ((manager.allCards[i].art.height+5)*row), manager.allCards[i].art.width, manager.allCards[i].art.height), manager.allCards[i].art)){
 						Debug.Log(manager.allCards[i].cardName+" Clicked!");
 						GetComponent<AudioSource>().PlayOneShot(buttonSound);
-						// Adding writes at index numCards with no limit check; cards holds 30
-						// entries, so a 31st add runs past the end of the array.
+						// A full array grows by one, so a deck can hold more than 30 and
+						// DeckBuilderUI asks for cards to be removed.
+						if (deck.numCards == deck.cards.Length)
+							System.Array.Resize (ref deck.cards, deck.numCards + 1);
 						deck.cards[deck.numCards] = i;
 						deck.numCards++;
 						Update ();

@@ -34,9 +34,8 @@ public class Hand : MonoBehaviour {
 			if(skillsEquipped < 3){
 				for(int i = 0; i < numCards; i ++){
 					if(cardsInHand[i] == toEquip){
-						// Shifts the later cards left by one. When numCards is 30, reading j+1
-						// goes past the end of the array.
-						for(int j = i; j < numCards; j++){
+						// Shifts the later cards left by one, within the hand.
+						for(int j = i; j < numCards - 1; j++){
 							cardsInHand[j] = cardsInHand[j+1];
 						}
 						numCards--;
@@ -65,7 +64,7 @@ public class Hand : MonoBehaviour {
 			if(weaponsEquipped < 2){
 				for(int i = 0; i < numCards; i ++){
 					if(cardsInHand[i] == toEquip){
-						for(int j = i; j < numCards; j++){
+						for(int j = i; j < numCards - 1; j++){
 							cardsInHand[j] = cardsInHand[j+1];
 						}
 						numCards--;
@@ -89,7 +88,7 @@ public class Hand : MonoBehaviour {
 			if(armorEquipped < 3){
 				for(int i = 0; i < numCards; i ++){
 					if(cardsInHand[i] == toEquip){
-						for(int j = i; j < numCards; j++){
+						for(int j = i; j < numCards - 1; j++){
 							cardsInHand[j] = cardsInHand[j+1];
 						}
 						numCards--;
@@ -113,7 +112,7 @@ public class Hand : MonoBehaviour {
 			if(enhanceEquipped < 5){
 				for(int i = 0; i < numCards; i ++){
 					if(cardsInHand[i] == toEquip){
-						for(int j = i; j < numCards; j++){
+						for(int j = i; j < numCards - 1; j++){
 							cardsInHand[j] = cardsInHand[j+1];
 						}
 						numCards--;
@@ -290,11 +289,12 @@ public class Hand : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Returns a new array of numCards length whose entries are all null. It is not a copy of the
-	/// cards in the hand.
+	/// Returns a copy of the cards in the hand, numCards long.
 	/// </summary>
 	public static Card[] GetHand(){
-		return new Card[numCards];
+		Card[] hand = new Card[numCards];
+		System.Array.Copy(cardsInHand, hand, numCards);
+		return hand;
 	}
 
 	//Gets the equipped armor card
