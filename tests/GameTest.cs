@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // The game keeps static state, so tests run one at a time
@@ -21,6 +22,15 @@ public abstract class GameTest : IDisposable {
 		foreach (string command in commands)
 			screen = host.Run (command);
 		return screen;
+	}
+
+	// The lines of the screen that the pattern matches whole
+	protected static int Count (string screen, string pattern) {
+		return Regex.Matches (screen, "^" + pattern + "$", RegexOptions.Multiline).Count;
+	}
+
+	protected static Card Card (string name) {
+		return Array.Find (Scenes.collection, c => c.cardName == name);
 	}
 
 	// Makes a hero with the five points on Vitality and the Warrior deck; the first level loads

@@ -1,13 +1,8 @@
-using System;
 using Xunit;
 
 public class HandTests : GameTest {
 	public HandTests () {
 		Hand.EmptyHand ();
-	}
-
-	static Card Card (string name) {
-		return Array.Find (Scenes.collection, c => c.cardName == name);
 	}
 
 	[Fact]
