@@ -65,7 +65,7 @@ public static class Scenes {
 			break;
 		case "CharacterGeneration":
 			new GameObject ("GameSettings").AddComponent<GameSettings> ();
-			GameObject hero = new GameObject ("hero") { tag = "Player" };
+			GameObject hero = new GameObject ("hero");
 			hero.AddComponent<PlayerCharacter> ();
 			GameObject generation = Menu (scene);
 			CharacterGenerator generator = generation.AddComponent<CharacterGenerator> ();
@@ -134,10 +134,10 @@ public static class Scenes {
 		enemy.AddComponent<Mob> ().health = 50;
 		enemy.AddComponent<skeleton> ().enemyComeDistance = 20;
 		Animation animation = enemy.AddComponent<Animation> ();
-		animation.AddClip (Clip ("Idle1", 2), "Idle1");
+		animation.clip = Clip ("Idle1", 2);
+		animation.AddClip (animation.clip, "Idle1");
 		animation.AddClip (Clip ("Walk", 1), "Walk");
 		animation.AddClip (Clip ("Attack1h1", 1), "Attack1h1");
-		animation.clip = Clip ("Idle1", 2);
 		enemy.AddComponent<NavMeshAgent> ();
 		enemy.AddComponent<SphereCollider> ();
 		GameObject bar = new GameObject ("health bar");

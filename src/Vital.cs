@@ -2,7 +2,7 @@ public enum VitalName {
 	Health
 }
 
-// A vital also has a current value, which the maximum (AdjustedBaseValue) bounds
+// A vital has a current value beside its maximum, AdjustedBaseValue
 public class Vital : ModifiedStat {
 	public int CurrentValue;
 }
