@@ -9,6 +9,7 @@ public class chest : MonoBehaviour {
 	
 	private BoxCollider chestRange;
 	public Animator anim;
+	private bool opening = false;
 	
 	// Use this for initialization
 	void Start () {
@@ -18,9 +19,10 @@ public class chest : MonoBehaviour {
 	}
 	
 	void OnTriggerStay(Collider other){
-		// The "Open" bool only becomes true after the animation finishes, so holding F starts a
-		// new coroutine every physics step until then.
-		if (other.CompareTag("Player") && Input.GetKey("f") && !anim.GetBool ("Open")) {
+		// The "Open" bool only becomes true after the animation finishes, so opening keeps
+		// holding F from starting the animation again until then.
+		if (other.CompareTag("Player") && Input.GetKey("f") && !anim.GetBool ("Open") && !opening) {
+			opening = true;
 			StartCoroutine("WaitOpen");
 		}
 	}

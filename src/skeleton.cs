@@ -20,6 +20,7 @@ public class skeleton : MonoBehaviour {
 	private Animation amt;
 
 	private bool find = false;
+	private bool changing = false;
 
 	// Use this for initialization
 	void Start () {
@@ -34,24 +35,26 @@ public class skeleton : MonoBehaviour {
 			distance = Vector3.Distance(transform.position, player.position);
 
 			// While already attacking and the player is between attackDistance and
-			// outattackDistance, the attack is left to finish before walking again.
+			// outattackDistance, the attack is left to finish before walking again; one Change
+			// an attack.
 			if(amt.IsPlaying("Attack1h1") 
 			   && distance < outattackDistance 
 			   && distance > attackDistance) {
-				StartCoroutine( "Change");
+				if (!changing) {
+					changing = true;
+					StartCoroutine( "Change");
+				}
 			}
 			else if(distance < attackDistance) {
 				amt.Play ("Attack1h1");
+				changing = false;
 
 			}
 
 			else if (allWayPoints.Length > 2 && distance < enemyComeDistance){
-				// Every intermediate corner is turned toward and stepped in a single frame, so the
-				// final heading is toward the last inner corner.
-				for(int i = 1; i < allWayPoints.Length-1;i++){
-					transform.LookAt(allWayPoints[i]);
-					transform.position += transform.forward * moveSpeed * Time.deltaTime;
-				}
+				// Turns toward the path's next corner and steps once a frame.
+				transform.LookAt(allWayPoints[1]);
+				transform.position += transform.forward * moveSpeed * Time.deltaTime;
 				// Re-plans the path after three seconds; because this branch runs every frame,
 				// many of these coroutines run at once.
 				StartCoroutine("Wait");

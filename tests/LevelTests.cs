@@ -18,6 +18,12 @@ public class LevelTests : GameTest {
 		Do ("wait 5");
 		Assert.True (animation.IsPlaying ("Attack1h1"));
 		Assert.True (Vector3.Distance (enemy.transform.position, pc.position) < 2);
+		// A step back lets the attack finish once, then it walks up and attacks again
+		Vector3 back = pc.position + (pc.position - enemy.transform.position) * 0.5f;
+		Do (System.FormattableString.Invariant ($"move pc {back.x} {back.y} {back.z}"), "wait 2.2");
+		Assert.True (animation.IsPlaying ("Walk"));
+		Do ("wait 0.6");
+		Assert.True (animation.IsPlaying ("Attack1h1"));
 	}
 
 	[Fact]
@@ -26,7 +32,9 @@ public class LevelTests : GameTest {
 		Animator chest = GameObject.Find ("chest").GetComponent<Animator> ();
 		Do ("enter chest pc", "wait 1.5");
 		Assert.False (chest.GetBool ("Open"));
-		Assert.Contains ("log: in\n", Do ("hold f", "wait 0.5"));
+		Assert.Contains ("log: in\n", Do ("hold f"));
+		// Holding F starts the animation once
+		Assert.DoesNotContain ("log: in", Do ("wait 0.5"));
 		Assert.False (chest.GetBool ("Open"));
 		Do ("exit chest pc");
 		Assert.NotNull (GameObject.Find ("chest"));
