@@ -137,11 +137,12 @@ public class Hand : MonoBehaviour {
 	}
 
 	//Unequips a card based on type and removes it from the equipped index. Attached to unequip button
+	//A full hand has no room for it, so the card stays equipped
 	public static void Unequip(Card toUnequip){
 		switch (toUnequip.type) {
 		case 1:
 			//Skills
-			if(skillsEquipped != 0){
+			if(skillsEquipped != 0 && numCards < cardsInHand.Length){
 				Debug.Log(skillsEquipped+3);
 				// Shifts the following skill slots left and clears slot 5 so the group stays
 				// packed. Getters rely on cards in a group having no gaps.
@@ -177,7 +178,7 @@ public class Hand : MonoBehaviour {
 			break;
 		case 2:
 			//Weapons
-			if(weaponsEquipped != 0){
+			if(weaponsEquipped != 0 && numCards < cardsInHand.Length){
 				for(int i = 6; i < 8; i ++){
 					if(cardsEquipped[i] == toUnequip){
 						for(int j = i; j < 8; j++){
@@ -204,7 +205,7 @@ public class Hand : MonoBehaviour {
 			break;
 		case 3:
 			//Armor
-			if(armorEquipped != 0){
+			if(armorEquipped != 0 && numCards < cardsInHand.Length){
 				for(int i = 0; i < 3; i ++){
 					if(cardsEquipped[i] == toUnequip){
 						for(int j = i; j < 3; j++){
@@ -231,7 +232,7 @@ public class Hand : MonoBehaviour {
 			break;
 		case 4:
 			//Enhancements
-			if(enhanceEquipped !=0){
+			if(enhanceEquipped !=0 && numCards < cardsInHand.Length){
 				for(int i = 8; i < 13; i ++){
 					if(cardsEquipped[i] == toUnequip){
 						for(int j = i; j < 13; j++){

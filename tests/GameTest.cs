@@ -6,7 +6,7 @@ using Xunit;
 // The game keeps static state, so tests run one at a time
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// Starts the game as the example does, with deck files in a temporary folder
+// Starts the game as the example does, with deck files in a temporary folder and an empty hand
 public abstract class GameTest : IDisposable {
 	protected readonly string data = Path.Combine (Path.GetTempPath (), Path.GetRandomFileName ());
 	protected readonly Host host;
@@ -14,6 +14,7 @@ public abstract class GameTest : IDisposable {
 	protected GameTest () {
 		Environment.SetEnvironmentVariable ("PERSISTENT_DATA_PATH", data);
 		host = new Host ();
+		Hand.EmptyHand ();
 	}
 
 	// Runs the commands and returns what the host printed after the last

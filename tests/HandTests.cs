@@ -1,10 +1,6 @@
 using Xunit;
 
 public class HandTests : GameTest {
-	public HandTests () {
-		Hand.EmptyHand ();
-	}
-
 	[Fact]
 	public void GetHandReturnsTheCardsInTheHand () {
 		Hand.addToInventory (Card ("Fireball"));
@@ -50,5 +46,11 @@ public class HandTests : GameTest {
 		Assert.Equal (Card ("Iron Shield"), Hand.GetArmor (2));
 		Assert.Null (Hand.GetArmor (3));
 		Assert.Equal (new[] { Card ("Leather Cap") }, Hand.GetInvArmor ());
+		// A full hand has no room, so the card stays equipped
+		for (int i = 1; i < 30; i++)
+			Hand.addToInventory (Scenes.collection[i % 20]);
+		Hand.Unequip (Card ("Chain Mail"));
+		Assert.Equal (Card ("Chain Mail"), Hand.GetArmor (1));
+		Assert.Equal (30, Hand.CardsNumTotal ());
 	}
 }
