@@ -79,6 +79,10 @@ public class Pause : MonoBehaviour {
 		GUI.skin = ColoredGUISkin.Skin;
 
 		if (isPaused == true) {
+			// Each window copies only a tooltip of its own hovered card, so one window's empty
+			// tooltip can't hide another's
+			if (Event.current.type == EventType.Repaint)
+				_tooltip = string.Empty;
 			// Window ids must stay unique across all GUI.Window calls; the id is what DoWindow
 			// switches on to choose which panel to draw.
 			GUI.Window (2, new Rect (Screen.width*0.67f, 0, Screen.width*0.33f, Screen.height), DoWindow, "Inventory", ColoredGUISkin.Skin.customStyles[4]);
@@ -186,8 +190,9 @@ public class Pause : MonoBehaviour {
 					}
 				}
 				// GUI.tooltip only holds the hovered content's tooltip after the Repaint event, so
-				// it is copied then and ignored for layout and input events.
-				if (Event.current.type == EventType.Repaint)
+				// it is copied then, when this window has one, and ignored for layout and input
+				// events.
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -206,7 +211,7 @@ public class Pause : MonoBehaviour {
 						}
 					}
 				}
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -227,7 +232,7 @@ public class Pause : MonoBehaviour {
 						}
 					}
 				}
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -246,7 +251,7 @@ public class Pause : MonoBehaviour {
 						}
 					}
 				}
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -314,7 +319,7 @@ public class Pause : MonoBehaviour {
 				
 				GUI.EndScrollView ();
 
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -335,7 +340,7 @@ public class Pause : MonoBehaviour {
 				
 				GUI.EndScrollView ();
 
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -356,7 +361,7 @@ public class Pause : MonoBehaviour {
 				
 				GUI.EndScrollView ();
 
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
@@ -377,7 +382,7 @@ public class Pause : MonoBehaviour {
 
 				GUI.EndScrollView ();
 
-				if (Event.current.type == EventType.Repaint)
+				if (Event.current.type == EventType.Repaint && GUI.tooltip != "")
 				{
 					_tooltip = GUI.tooltip;
 				}
