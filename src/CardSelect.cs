@@ -65,9 +65,9 @@ public class CardSelect : MonoBehaviour {
 			GUI.skin = skin;
 			if (DeckSelected.deckToEdit != 0){ //if not the binder, we need to draw the deck
 				// Column count uses the first card's art width for every card, so all card art is
-				// assumed to share one size; an empty allCards or art narrower than the space
-				// would fail here.
-				int cardsPerColumn = Mathf.FloorToInt(((Screen.width*0.75f)/(manager.allCards[0].art.width)));
+				// assumed to share one size; an empty allCards would fail here. Art wider than the
+				// space still gets one column.
+				int cardsPerColumn = Mathf.Max(1, Mathf.FloorToInt(((Screen.width*0.75f)/(manager.allCards[0].art.width))));
 				
 				// Integer division happens before CeilToInt, so this is a floor; e.g. 25 cards at
 				// 4 per column gives 6, not 7.
@@ -114,7 +114,7 @@ public class CardSelect : MonoBehaviour {
 				}
 				GUI.EndScrollView();
 			} else { //if binder, we just need to draw all the cards
-				int cardsPerColumn = Mathf.FloorToInt(((Screen.width*0.98f)/(manager.allCards[0].art.width)));
+				int cardsPerColumn = Mathf.Max(1, Mathf.FloorToInt(((Screen.width*0.98f)/(manager.allCards[0].art.width))));
 				int rows = Mathf.CeilToInt((manager.allCards.Length/cardsPerColumn));
 				GUI.skin = ColoredGUISkin.Skin;
 				// Height uses rows+1 because rows is floored, giving room for a partial last row.

@@ -20,7 +20,7 @@ public class GameOver : MonoBehaviour {
 	public float buttonWidthScale = .15f; // How big the button is
 	public float buttonHeightScale = .08f; // How big the button is
 	public float buttonPositionXScale = .33f; // How close to the left side the button is
-	public float buttonPositionYScale = .87f; // How close to the bottom the button is
+	public float buttonPositionYScale = .79f; // How close to the bottom the button is
 	public string titleValue = "Looks like you \n got dead... \n\n Sorry to Hear about that.";
 	
 	void OnGUI() {	
@@ -50,8 +50,8 @@ public class GameOver : MonoBehaviour {
 		
 		// Coordinates of buttons
 		float buttonCoordX = (Screen.width*buttonPositionXScale);
-		// At .87 of the screen height with buttons .08 tall, the second button starts at .95 plus
-		// 5 pixels. On a 1000 pixel screen that is y=955 to 1035, so it runs past the bottom edge.
+		// At .79 of the screen height with buttons .08 tall, the second button ends at .95 plus
+		// 5 pixels, as low as the Game End button.
 		float buttonCoordY = (Screen.height*buttonPositionYScale);
 		
 		// Try Again Button

@@ -101,6 +101,10 @@ namespace UnityEngine {
 		public static int FloorToInt (float f) {
 			return (int)Math.Floor (f);
 		}
+
+		public static int Max (int a, int b) {
+			return Math.Max (a, b);
+		}
 	}
 
 	public static class Random {
