@@ -169,8 +169,7 @@ public class CharacterGenerator : MonoBehaviour
                 {
                     _toon.GetPrimaryAttribute (j).BaseValue = MIN_STARTING_ATTRIBUTE_VALUE;
                 }
-                // This is the same value as STARTING_POINTS.
-                pointsLeft = 5;
+                pointsLeft = STARTING_POINTS;
             }
 
             

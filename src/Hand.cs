@@ -29,7 +29,7 @@ public class Hand : MonoBehaviour {
 		//Card Equipping
 		switch (toEquip.type) {
 		// Card types are 1 skill, 2 weapon, 3 armour and 4 enhancement. Any other type is ignored.
-		case 1:
+		case (int)Card.TYPES.SKILLS:
 			//Skill
 			if(skillsEquipped < 3){
 				for(int i = 0; i < numCards; i ++){
@@ -59,7 +59,7 @@ public class Hand : MonoBehaviour {
 				HUD.dmg+=toEquip.Intelligence;
 			}
 			break;
-		case 2:
+		case (int)Card.TYPES.WEAPONS:
 			//Weapon
 			if(weaponsEquipped < 2){
 				for(int i = 0; i < numCards; i ++){
@@ -83,7 +83,7 @@ public class Hand : MonoBehaviour {
 				HUD.dmg+=toEquip.Intelligence;
 			}
 			break;
-		case 3:
+		case (int)Card.TYPES.ARMOR:
 			//Armor
 			if(armorEquipped < 3){
 				for(int i = 0; i < numCards; i ++){
@@ -107,7 +107,7 @@ public class Hand : MonoBehaviour {
 				HUD.dmg+=toEquip.Intelligence;
 			}
 			break;
-		case 4:
+		case (int)Card.TYPES.ENHANCEMENTS:
 			//Enhancements
 			if(enhanceEquipped < 5){
 				for(int i = 0; i < numCards; i ++){
@@ -140,7 +140,7 @@ public class Hand : MonoBehaviour {
 	//A full hand has no room for it, so the card stays equipped
 	public static void Unequip(Card toUnequip){
 		switch (toUnequip.type) {
-		case 1:
+		case (int)Card.TYPES.SKILLS:
 			//Skills
 			if(skillsEquipped != 0 && numCards < cardsInHand.Length){
 				Debug.Log(skillsEquipped+3);
@@ -176,7 +176,7 @@ public class Hand : MonoBehaviour {
 				HUD.dmg-=toUnequip.Intelligence;
 			}
 			break;
-		case 2:
+		case (int)Card.TYPES.WEAPONS:
 			//Weapons
 			if(weaponsEquipped != 0 && numCards < cardsInHand.Length){
 				for(int i = 6; i < 8; i ++){
@@ -203,7 +203,7 @@ public class Hand : MonoBehaviour {
 				HUD.dmg-=toUnequip.Intelligence;
 			}
 			break;
-		case 3:
+		case (int)Card.TYPES.ARMOR:
 			//Armor
 			if(armorEquipped != 0 && numCards < cardsInHand.Length){
 				for(int i = 0; i < 3; i ++){
@@ -230,7 +230,7 @@ public class Hand : MonoBehaviour {
 				HUD.dmg-=toUnequip.Intelligence;
 			}
 			break;
-		case 4:
+		case (int)Card.TYPES.ENHANCEMENTS:
 			//Enhancements
 			if(enhanceEquipped !=0 && numCards < cardsInHand.Length){
 				for(int i = 8; i < 13; i ++){
@@ -339,8 +339,7 @@ public class Hand : MonoBehaviour {
 		Card[] a = new Card[numArmor];
 		int j =0;
 		for (int i = 0; i <numCards; i++ ) {
-			//Type 3 is armor
-			if(cardsInHand[i].type == 3){
+			if(cardsInHand[i].type == (int)Card.TYPES.ARMOR){
 				a[j] = cardsInHand[i];
 				j++;
 			}
@@ -353,8 +352,7 @@ public class Hand : MonoBehaviour {
 		Card[] a = new Card[numSkills];
 		int j =0;
 		for (int i = 0; i <numCards; i++ ) {
-			//Type 1 is skill
-			if(cardsInHand[i].type == 1){
+			if(cardsInHand[i].type == (int)Card.TYPES.SKILLS){
 				a[j] = cardsInHand[i];
 				j++;
 			}
@@ -367,8 +365,7 @@ public class Hand : MonoBehaviour {
 		Card[] a = new Card[numEnhancements];
 		int j =0;
 		for (int i = 0; i <numCards; i++ ) {
-			//Type 4 is enhancement
-			if(cardsInHand[i].type == 4){
+			if(cardsInHand[i].type == (int)Card.TYPES.ENHANCEMENTS){
 				a[j] = cardsInHand[i];
 				j++;
 			}
@@ -382,8 +379,7 @@ public class Hand : MonoBehaviour {
 		int j =0;
 		for (int i = 0; i <numCards; i++ ) {
 			
-			//Type 2 is weapon
-			if(cardsInHand[i].type == 2){
+			if(cardsInHand[i].type == (int)Card.TYPES.WEAPONS){
 				a[j] = cardsInHand[i];
 				j++;
 			}
@@ -398,16 +394,16 @@ public class Hand : MonoBehaviour {
 		cardsInHand[numCards] = toAdd;
 		numCards++;
 		switch (toAdd.type) {
-		case 1:
+		case (int)Card.TYPES.SKILLS:
 			numSkills++;
 			break;
-		case 2:
+		case (int)Card.TYPES.WEAPONS:
 			numWeapons++;
 			break;
-		case 3:
+		case (int)Card.TYPES.ARMOR:
 			numArmor++;
 			break;
-		case 4:
+		case (int)Card.TYPES.ENHANCEMENTS:
 			numEnhancements++;
 			break;
 		default:

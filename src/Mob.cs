@@ -7,10 +7,10 @@ public class Mob : BaseCharacter {
 
     
 	void Start() {
-		// The inspector's health becomes the base of primary attribute 3, and vital 0 is refreshed
+		// The inspector's health becomes the base of Vitality, and Health is refreshed
 		// afterwards.
-		GetPrimaryAttribute(3).BaseValue = health;
-		GetVital (0).Update ();
+		GetPrimaryAttribute((int)AttributeName.Vitality).BaseValue = health;
+		GetVital ((int)VitalName.Health).Update ();
 	}
 
 	void Update() {
