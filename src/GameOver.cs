@@ -34,13 +34,13 @@ public class GameOver : MonoBehaviour {
 		}
 		GUI.skin = ColoredGUISkin.Skin;
 		// Useful object for center text alignment
-		GUIStyle x = GUI.skin.GetStyle("Label");
+		GUIStyle centered = GUI.skin.GetStyle("Label");
 		// This changes the shared Label style, so later labels drawn with the same skin are also
 		// centred.
-		x.alignment = TextAnchor.MiddleCenter;
+		centered.alignment = TextAnchor.MiddleCenter;
 		
 		// Label/Title
-		GUI.Label(new Rect (0, Screen.height * titleOffset, Screen.width, Screen.height), titleValue, x); // Title text
+		GUI.Label(new Rect (0, Screen.height * titleOffset, Screen.width, Screen.height), titleValue, centered); // Title text
 		
 		// Default Buttons
 		

@@ -50,13 +50,13 @@ public class HUD : MonoBehaviour {
 		if (!paused.isPaused) {
 			GUI.skin.label.font = healthFont;
 			GUI.skin.label.normal.textColor = fontColor;
-			GUIStyle x = GUI.skin.GetStyle("Label");
-			x.alignment = TextAnchor.MiddleCenter;
+			GUIStyle centered = GUI.skin.GetStyle("Label");
+			centered.alignment = TextAnchor.MiddleCenter;
 			// The font size is a fraction of screen height. For example, with titleFontScale 20 on
 			// a 600 pixel screen the font is 30.
 			GUI.skin.label.fontSize = Screen.height / titleFontScale;
 			GUI.DrawTexture (new Rect (Screen.width * .4f, Screen.height * .7f, Screen.width * .2f, Screen.height * .3f), healthBubble);
-			GUI.Label (new Rect (Screen.width * .4f, Screen.height * .7f, Screen.width * .2f, Screen.height * .3f), currentHealth + " / " + maxHealth, x);
+			GUI.Label (new Rect (Screen.width * .4f, Screen.height * .7f, Screen.width * .2f, Screen.height * .3f), currentHealth + " / " + maxHealth, centered);
 		}
 	}
 }
