@@ -3,9 +3,9 @@ using UnityEngine;
 public class GameEndUI : MonoBehaviour {
     private bool hasUpdatedGui = false;
     public AudioClip buttonSound;
-    public Color primaryColor = default(Color);
-    public Color secondaryColor = default(Color);
-    public Color fontColor = default(Color);
+    public Color primaryColor;
+    public Color secondaryColor;
+    public Color fontColor;
     public int titleFontScale = 20;
     public int buttonFontScale = 20;
     public float titleOffset = 0.05f;
