@@ -37,7 +37,7 @@ public class Pause : MonoBehaviour {
 
 	public CardManager manager = new CardManager();
 
-	private Vector2 equipScrollPos = Vector2.zero;
+	private Vector2 invScrollPos = Vector2.zero;
 
 	//windows dimensions
 	private float equipWidth = Screen.width*0.33f;
@@ -305,7 +305,7 @@ public class Pause : MonoBehaviour {
 				// The content height grows by 0.08 of the screen height per card while rows step
 				// by 0.07, so the list always has a little spare space at the bottom. An empty
 				// list gives zero height and no buttons.
-				equipScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), equipScrollPos , new Rect(0, 0, Screen.width*0.2f, (armor.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
+				invScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), invScrollPos , new Rect(0, 0, Screen.width*0.2f, (armor.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
 				
 				for (int x = 0; x < armor.Length; x++) {
 					if (GUI.Button (new Rect(0, x * (equipHeight*0.07f), equipWidth*0.74f, equipHeight*0.075f),new GUIContent(armor[x].cardName, armor[x].Description))) {
@@ -328,7 +328,7 @@ public class Pause : MonoBehaviour {
 				Card[] skills = Hand.GetInvSkills ();
 				GUI.skin = ColoredGUISkin.Skin;
 				
-				equipScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), equipScrollPos , new Rect(0, 0, Screen.width*0.2f, (skills.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
+				invScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), invScrollPos , new Rect(0, 0, Screen.width*0.2f, (skills.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
 				
 				for (int x = 0; x < skills.Length; x++) {
 					if (GUI.Button (new Rect(0, x * (equipHeight*0.07f), equipWidth*0.74f, equipHeight*0.075f),new GUIContent(skills[x].cardName, skills[x].Description))) {
@@ -349,7 +349,7 @@ public class Pause : MonoBehaviour {
 				Card[] weapons = Hand.GetInvWeapon ();
 				GUI.skin = ColoredGUISkin.Skin;
 				
-				equipScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), equipScrollPos , new Rect(0, 0, Screen.width*0.2f, (weapons.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
+				invScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), invScrollPos , new Rect(0, 0, Screen.width*0.2f, (weapons.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
 				
 				for (int x = 0; x < weapons.Length; x++) {
 					if (GUI.Button (new Rect(0, x * (equipHeight*0.07f), equipWidth*0.74f, equipHeight*0.075f),new GUIContent(weapons[x].cardName, weapons[x].Description))) {
@@ -370,7 +370,7 @@ public class Pause : MonoBehaviour {
 				Card[] enhance = Hand.GetInvEnhance ();
 				GUI.skin = ColoredGUISkin.Skin;
 				
-				equipScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), equipScrollPos , new Rect(0, 0, Screen.width*0.2f, (enhance.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
+				invScrollPos = GUI.BeginScrollView(new Rect(equipWidth*0.1f, equipHeight*0.12f+equipHeight*0.075f*3, equipWidth*0.8f, equipHeight*0.6f), invScrollPos , new Rect(0, 0, Screen.width*0.2f, (enhance.Length * (Screen.height*0.08f)) ), false, false,deckButtons.horizontalScrollbar,deckButtons.verticalScrollbar);
 				
 				for (int x = 0; x < enhance.Length; x++) {
 					if (GUI.Button (new Rect(0, x * (equipHeight*0.07f), equipWidth*0.74f, equipHeight*0.075f),new GUIContent(enhance[x].cardName, enhance[x].Description))) {
