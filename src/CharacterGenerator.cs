@@ -79,7 +79,7 @@ public class CharacterGenerator : MonoBehaviour
         // The bottom-right slot shows one state at a time. The player needs a name, then no points
         // left, then a chosen deck before Create appears.
         if (_toon.Name == string.Empty)
-            DisplayCreateLabel();
+            DisplayEnterNameLabel();
         else if (pointsLeft > 0)
             DisplayPointsLeftLabel();
         else if (selectedDeck == false)
@@ -208,7 +208,7 @@ public class CharacterGenerator : MonoBehaviour
         GUI.Label(new Rect(Screen.width * 0.01f, Screen.height * 0f, Screen.width * 0.3f, Screen.height * 0.5f/6), "Points Left:  " + pointsLeft.ToString(), style);
     }
 
-    void DisplayCreateLabel()
+    void DisplayEnterNameLabel()
     {
         GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.5f/6 * 5, Screen.width * 0.15f, Screen.height * 0.5f/6), "Enter Name", "Button");
     }
